@@ -10,7 +10,7 @@ namespace ZallaRio
             // UNKNOWN.
             return System.IO.Path.GetExtension(musicFolder).ToLowerInvariant() switch
             {
-                ".acc" =>  AudioType.ACC,
+                ".aac" =>  AudioType.ACC,
                 ".aiff" => AudioType.AIFF,
                 ".it" => AudioType.IT,
                 ".mod" => AudioType.MOD,
