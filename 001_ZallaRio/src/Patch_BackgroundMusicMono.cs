@@ -25,7 +25,7 @@ namespace ZallaRio
                         // Range with integer bounds excludes the max, so index stays within
                         // 0..Length-1.
                         string music = musicFiles[UnityEngine.Random.Range(0, musicFiles.Length)];
-                        AudioClip audioFile = await CallMenuMusic.GetAudioClip(music, RX_AudioTypes.GetAudioFormat(music));
+                        AudioClip audioFile = await CallMenuMusic.GetAudioClip(music, AudioTypes.GetAudioFormat(music));
                         // Leaving the existing Menu_Theme untouched keeps the game's original
                         // music.
                         if (audioFile == null)

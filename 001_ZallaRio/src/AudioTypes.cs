@@ -2,13 +2,13 @@ using UnityEngine;
 
 namespace ZallaRio
 {
-    internal class RX_AudioTypes
+    internal class AudioTypes
     {
-        public static AudioType GetAudioFormat(string musicFolder)
+        public static AudioType GetAudioFormat(string file)
         {
             // Case-insensitive; "Song.MP3" yields MPEG, and a name without an extension yields
             // UNKNOWN.
-            return System.IO.Path.GetExtension(musicFolder).ToLowerInvariant() switch
+            return System.IO.Path.GetExtension(file).ToLowerInvariant() switch
             {
                 ".aac" =>  AudioType.ACC,
                 ".aiff" => AudioType.AIFF,
