@@ -15,11 +15,11 @@ namespace ZallaRio
             /// </summary>
             private static async void Postfix(BackgroundMusicMono __instance)
             {
-                if (YE_FindDirectories.GetMusicFolder("/Music") != null)
+                if (FindDirectories.GetMusicFolder("/Music") != null)
                 {
                     // Every file in the folder is a candidate, including non-audio ones, which
                     // then map to UNKNOWN.
-                    string[] musicFiles = SdDirectory.GetFiles(YE_FindDirectories.GetMusicFolder("/Music"));
+                    string[] musicFiles = SdDirectory.GetFiles(FindDirectories.GetMusicFolder("/Music"));
                     if (musicFiles.Length > 0)
                     {
                         // Range with integer bounds excludes the max, so index stays within

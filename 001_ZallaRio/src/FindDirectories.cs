@@ -3,7 +3,7 @@ using System.Reflection;
 
 namespace ZallaRio
 {
-    internal class YE_FindDirectories
+    internal class FindDirectories
     {
         /// <summary>
         /// Returns the mod folder joined with folder, or null when folder is empty or the directory
