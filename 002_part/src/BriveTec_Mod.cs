@@ -15,10 +15,9 @@ public class Patch_MainMenuMono
         try
         {
             // Neuer Text
-            string neuerText;
             // The [AFDBF5]...[-] wrapper is NGUI colour markup; the text between the tags is shown
             // in that hex colour.
-            neuerText = "[AFDBF5]BriveTecy XMAS FOR V2.4[-]";  // xmas version blau
+            string neuerText = "[AFDBF5]BriveTecy XMAS FOR V2.4[-]";  // xmas version blau
 
 
             // Setze den Text im NGUI UI (EnumNGUIWindow.MainMenu == 4)
